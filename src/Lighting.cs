@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class Lighting : MonoBehaviour
+{
+
+	/// <summary>
+	/// Sets the target of the per-frame follow in Update, which reads it without a null check.
+	/// </summary>
+	public GameObject player = GameObject.Find("Player");
+
+	public Lighting ()
+	{
+	}
+
+	void Start ()
+	{
+	}
+
+	void Update ()
+	{
+		// Fixed z of -1 keeps this object in front of the scene at the player's x and y.
+		gameObject.transform.position = new Vector3 (player.transform.position.x, player.transform.position.y, -1);
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class kameraKratka : MonoBehaviour
+{
+	/// <summary>
+	/// Toggles on every trigger entry, so the first entry zooms in and the next zooms out.
+	/// </summary>
+	private bool ww;
+
+	public kameraKratka ()
+	{
+	}
+
+	void OnTriggerEnter2D ()
+	{
+		GameObject cam = GameObject.Find ("Main Camera");
+		KontrolerKamery kontrol = cam.GetComponent<KontrolerKamery> ();
+		
+		if (!ww) {
+			
+			ww = true;
+			// Centres the camera on this room; isZOOM shrinks the view on the next camera Update.
+			cam.transform.position = new Vector3 (-5.4f, -3.1f, -10f);
+			kontrol.isZOOM = true;
+		} else {
+			ww = false;
+			kontrol.isZOOM = false;
+			cam.transform.position = new Vector3 (0, 0, -10);
+		}
+	}
+}
