@@ -72,15 +72,17 @@ public static class Program
 		Transform t = g.transform;
 		string s = g.name + ": position " + F (t.position.x, t.position.y, t.position.z) + " scale " + F (t.localScale.x, t.localScale.y, t.localScale.z)
 			+ " rotation " + F (t.rotation.eulerAngles.x, t.rotation.eulerAngles.y, t.rotation.eulerAngles.z);
-		if (g.GetComponent<SpriteRenderer> () != null) {
-			Color c = g.GetComponent<SpriteRenderer> ().color;
-			s += " colour " + F (c.r, c.g, c.b, c.a);
+		SpriteRenderer sprite = g.GetComponent<SpriteRenderer> ();
+		Camera kamera = g.GetComponent<Camera> ();
+		GUIText tekst = g.GetComponent<GUIText> ();
+		if (sprite != null) {
+			s += " colour " + F (sprite.color.r, sprite.color.g, sprite.color.b, sprite.color.a);
 		}
-		if (g.GetComponent<Camera> () != null) {
-			s += " size " + F (g.GetComponent<Camera> ().orthographicSize);
+		if (kamera != null) {
+			s += " size " + F (kamera.orthographicSize);
 		}
-		if (g.GetComponent<GUIText> () != null) {
-			s += " text " + g.GetComponent<GUIText> ().text;
+		if (tekst != null) {
+			s += " text " + tekst.text;
 		}
 		Console.WriteLine (s);
 	}
