@@ -93,11 +93,12 @@ public class KONIEC : MonoBehaviour
 			if (!KoniecKlodka) {
 				// Drops the padlock 0.2 units per frame until it falls below y 0.16, which opens
 				// the fridge.
-				klodka.transform.position = new Vector2 (klodka.transform.position.x, klodka.transform.position.y - 0.2f);
+				klodka.transform.position = new Vector3 (klodka.transform.position.x, klodka.transform.position.y - 0.2f, klodka.transform.position.z);
 
 				if (klodka.transform.position.y < 0.16) {
 					KoniecKlodka = true;
 					OtworzLodowke = true;
+					alpha = 0f;
 				}
 
 			}

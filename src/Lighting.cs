@@ -6,7 +6,7 @@ public class Lighting : MonoBehaviour
 	/// <summary>
 	/// Sets the target of the per-frame follow in Update, which reads it without a null check.
 	/// </summary>
-	public GameObject player = GameObject.Find("Player");
+	public GameObject player;
 
 	public Lighting ()
 	{
@@ -14,6 +14,7 @@ public class Lighting : MonoBehaviour
 
 	void Start ()
 	{
+		player = GameObject.Find ("Player");
 	}
 
 	void Update ()

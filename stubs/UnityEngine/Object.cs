@@ -79,6 +79,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component> ();
 		internal readonly List<GameObject> children = new List<GameObject> ();
 		internal bool kept;
+		private static bool budowa;
 		public Transform transform;
 
 		public GameObject (string name)
@@ -101,7 +102,9 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : Component, new ()
 		{
+			budowa = true;
 			T c = new T ();
+			budowa = false;
 			c.gameObject = this;
 			components.Add (c);
 			return c;
@@ -117,9 +120,12 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>
+		/// As in the engine, a lookup from a script's constructor finds nothing.
+		/// </summary>
 		public static GameObject Find (string name)
 		{
-			return live.Find (g => g.name == name);
+			return budowa ? null : live.Find (g => g.name == name);
 		}
 
 		public void SendMessage (string methodName)
