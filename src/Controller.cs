@@ -8,7 +8,7 @@ public class Controller : MonoBehaviour
 	private float kierunek;	
 	private float kierunekDoCel;
 	
-	private int wozonko;
+	private int licznikKrokow;
 	
 	/// <summary>
 	/// Spawned once at start with the prefab's own position.
@@ -63,9 +63,9 @@ public class Controller : MonoBehaviour
 	/// </summary>
 	public void ustawSie ()
 	{
-		wozonko++;
-		if (wozonko == 7) {
-			wozonko = 0;
+		licznikKrokow++;
+		if (licznikKrokow == 7) {
+			licznikKrokow = 0;
 			this.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, kierunek + 15));
 			
 			// With 25-degree steps kierunek never lands exactly on a multiple of 90, so it swings
