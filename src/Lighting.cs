@@ -4,7 +4,7 @@ public class Lighting : MonoBehaviour
 {
 
 	/// <summary>
-	/// Sets the target of the per-frame follow in Update, which reads it without a null check.
+	/// The target of the per-frame follow, found at Start; Update reads it without a null check.
 	/// </summary>
 	public GameObject player;
 
